@@ -57,7 +57,7 @@ namespace DivPDF
         {
             // exeファイルと同じフォルダに、dllが存在するかを確認する
             string tgtFileName;
-            const string DLL_NAME_ITEXTSHARP = "itextsharp.dll";  //PDF編集用
+            const string DLL_NAME_ITEXTSHARP = "iTextSharp.LGPLv2.Core.dll";  //PDF編集用
 
             tgtFileName = DLL_NAME_ITEXTSHARP;
             // The library is checked at start-up, so a missing iTextSharp is reported before any
