@@ -369,7 +369,10 @@ namespace DivPDF
                 // Output files go next to the source, with "_" and the part number added before
                 // the extension. Example: part 2 of C:\a\doc.pdf becomes C:\a\doc_2.pdf.
                 string sTmpFilePath = sFileNameTmp + "_" + i.ToString() + extension;
-                dgvDivPdfFile.Rows.Add(i.ToString(), sTmpFilePath, iTmpStartPage.ToString(), iTmpEndPage.ToString(), (iTmpEndPage - iTmpStartPage + 1).ToString());
+                // 行はセルを埋めてからグリッドに加える（Mono では Rows.Add(値…) がセルごとに CellValueChanged を起こすため）
+                DataGridViewRow row = new DataGridViewRow();
+                row.CreateCells(dgvDivPdfFile, i.ToString(), sTmpFilePath, iTmpStartPage.ToString(), iTmpEndPage.ToString(), (iTmpEndPage - iTmpStartPage + 1).ToString());
+                dgvDivPdfFile.Rows.Add(row);
 
             }
 
@@ -542,6 +545,7 @@ namespace DivPDF
             //iTextSharpのVersion5対応
 
             Document document = null;
+            System.IO.FileStream fsDst = null; //出力ファイル（iTextSharp.LGPLv2.Core は document.Close() で閉じないため、finally で閉じる）
 
             try
             {
@@ -552,7 +556,7 @@ namespace DivPDF
 
                 // Create copy
                 PdfWriter writer = PdfWriter.GetInstance(document,
-                    new System.IO.FileStream(sDestFilePath, System.IO.FileMode.Create));
+                    fsDst = new System.IO.FileStream(sDestFilePath, System.IO.FileMode.Create));
 
                 document.Open();
 
@@ -685,6 +689,10 @@ namespace DivPDF
                 if (document != null)
                 {
                     document.Close();
+                }
+                if (fsDst != null)
+                {
+                    fsDst.Close();
                 }
             }
         }
@@ -993,6 +1001,7 @@ namespace DivPDF
             //使用プログラム：iTextSharp
 
             iTextSharp.text.Document document = null;
+            System.IO.FileStream fsDst = null; //出力ファイル（iTextSharp.LGPLv2.Core は document.Close() で閉じないため、finally で閉じる）
             iTextSharp.text.pdf.PdfSmartCopy writer = null;
 
             try
@@ -1008,7 +1017,7 @@ namespace DivPDF
 
                         // Create copy
                         writer = new iTextSharp.text.pdf.PdfSmartCopy(document,
-                            new System.IO.FileStream(sJoinFilePath, System.IO.FileMode.Create));
+                            fsDst = new System.IO.FileStream(sJoinFilePath, System.IO.FileMode.Create));
 
                         document.Open();
 
@@ -1082,6 +1091,10 @@ namespace DivPDF
                 if (document != null)
                 {
                     document.Close();
+                }
+                if (fsDst != null)
+                {
+                    fsDst.Close();
                 }
             }
         }
@@ -1273,6 +1286,7 @@ namespace DivPDF
             //処理実行
             //------------------------------------
             iTextSharp.text.Document document = null;
+            System.IO.FileStream fsDst = null; //出力ファイル（iTextSharp.LGPLv2.Core は document.Close() で閉じないため、finally で閉じる）
 
             try
             {
@@ -1289,7 +1303,7 @@ namespace DivPDF
                     // Create copy
                     iTextSharp.text.pdf.PdfWriter writer = iTextSharp.text.pdf.PdfWriter.GetInstance(
                         document,
-                        new System.IO.FileStream(txtOtherProcDstFile.Text, System.IO.FileMode.Create));
+                        fsDst = new System.IO.FileStream(txtOtherProcDstFile.Text, System.IO.FileMode.Create));
 
                     document.Open();
 
@@ -1493,6 +1507,10 @@ namespace DivPDF
                 if (document != null)
                 {
                     document.Close();
+                }
+                if (fsDst != null)
+                {
+                    fsDst.Close();
                 }
             }
         }
