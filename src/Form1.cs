@@ -546,10 +546,11 @@ namespace DivPDF
 
             Document document = null;
             System.IO.FileStream fsDst = null; //出力ファイル（iTextSharp.LGPLv2.Core は document.Close() で閉じないため、finally で閉じる）
+            PdfReader reader = null;
 
             try
             {
-                PdfReader reader = new PdfReader(sSrcFilePath);
+                reader = new PdfReader(sSrcFilePath);
 
                 // This size is replaced page by page below; it only serves to open the document.
                 document = new Document(reader.GetPageSizeWithRotation(iStartPageNumber));
@@ -674,18 +675,25 @@ namespace DivPDF
                     }
                     cb.AddTemplate(page, a, b, c, d, g, h);
                 }
-
-                reader.Close();
             }
             catch (Exception ex)
             {
                 MessageBox.Show("エラーが発生しました。\n" + ex.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 
+                //ページを書き出す前に失敗すると document.Close() が例外になるため、ここで閉じる（finally の Close は何もしない）
+                if (document != null)
+                {
+                    try { document.Close(); } catch { }
+                }
             }
             finally
             {
                 //document.Close();でdocument.Closeを一回のみ呼ぶようにした
 
+                if (reader != null)
+                {
+                    reader.Close();
+                }
                 if (document != null)
                 {
                     document.Close();
@@ -981,10 +989,13 @@ namespace DivPDF
                 arySrcFilePath[i] = (string)lstCnctPdfFile.Items[i];
             }
 
-            fnJoinPdf(
+            if (fnJoinPdf(
                     arySrcFilePath, //読み込みPDFファイルのフルパスが格納された文字列配列
                     txtCnctDstFile.Text //結合後のPDFファイルのフルパス
-                    );
+                    ) == false)
+            {
+                return;
+            }
 
             MessageBox.Show("PDFファイルの結合が終了しました。", "DivPDF");
 
@@ -995,7 +1006,7 @@ namespace DivPDF
         /// come only from the first file, while each copied page keeps its own size and rotation.
         /// PdfSmartCopy shares identical resources, such as fonts and images, across the files.
         /// </summary>
-        private void fnJoinPdf(string[] arySrcFilePath, string sJoinFilePath)
+        private bool fnJoinPdf(string[] arySrcFilePath, string sJoinFilePath)
         {
             //PDFファイルの結合
             //使用プログラム：iTextSharp
@@ -1003,12 +1014,13 @@ namespace DivPDF
             iTextSharp.text.Document document = null;
             System.IO.FileStream fsDst = null; //出力ファイル（iTextSharp.LGPLv2.Core は document.Close() で閉じないため、finally で閉じる）
             iTextSharp.text.pdf.PdfSmartCopy writer = null;
+            iTextSharp.text.pdf.PdfReader reader = null;
 
             try
             {
                 for (int i = 0; i < arySrcFilePath.Length; i++)
                 {
-                    iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(arySrcFilePath[i]);
+                    reader = new iTextSharp.text.pdf.PdfReader(arySrcFilePath[i]);
 
                     //最初のファイルから書き出し設定を開始する
                     if (i == 0)
@@ -1078,6 +1090,13 @@ namespace DivPDF
             {
                 MessageBox.Show("エラーが発生しました。\n" + ex.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
+                //ページを書き出す前に失敗すると writer.Close() が例外になるため、ここで閉じる
+                if (writer != null)
+                {
+                    try { writer.Close(); } catch { }
+                    writer = null;
+                }
+                return false;
             }
             finally
             {
@@ -1096,7 +1115,12 @@ namespace DivPDF
                 {
                     fsDst.Close();
                 }
+                if (reader != null)
+                {
+                    reader.Close();
+                }
             }
+            return true;
         }
 
         private void btnOtherProcSrcFile_Click(object sender, EventArgs e)
@@ -1287,12 +1311,13 @@ namespace DivPDF
             //------------------------------------
             iTextSharp.text.Document document = null;
             System.IO.FileStream fsDst = null; //出力ファイル（iTextSharp.LGPLv2.Core は document.Close() で閉じないため、finally で閉じる）
+            iTextSharp.text.pdf.PdfReader reader = null;
 
             try
             {
                 // Every page of the source is always copied; the rotation and the page numbers
                 // apply per page.
-                iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(txtOtherProcSrcFile.Text);
+                reader = new iTextSharp.text.pdf.PdfReader(txtOtherProcSrcFile.Text);
 
                 int startPageNo = 1;
                 int endPageNo = reader.NumberOfPages;
@@ -1492,8 +1517,6 @@ namespace DivPDF
 
                 }
 
-                reader.Close();
-
                 MessageBox.Show("PDFファイルの処理が終了しました。", "DivPDF");
 
             }
@@ -1501,9 +1524,18 @@ namespace DivPDF
             {
                 MessageBox.Show("エラーが発生しました。\n" + ex.Message, "Exception", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 
+                //ページを書き出す前に失敗すると document.Close() が例外になるため、ここで閉じる（finally の Close は何もしない）
+                if (document != null)
+                {
+                    try { document.Close(); } catch { }
+                }
             }
             finally
             {
+                if (reader != null)
+                {
+                    reader.Close();
+                }
                 if (document != null)
                 {
                     document.Close();

@@ -105,5 +105,17 @@ namespace DivPDF.Tests
                 Assert.Equal(new[] { "doc 1", "1,doc 2", "2,doc 3", "doc 4" }, FormHarness.PageTexts(Path.Combine(h.Dir, "doc_NEW.pdf")));
             }
         }
+
+        [Fact]
+        public void SourceWhosePagesCannotBeImportedIsReportedOnce()
+        {
+            using (FormHarness h = new FormHarness())
+            {
+                h.Drop(2, SplitTests.Encrypted(h, "locked.pdf", "", PdfWriter.ALLOW_MODIFY_CONTENTS | PdfWriter.ALLOW_ASSEMBLY));
+                h.Get<Button>("btnOtherProcExcec").PerformClick();
+
+                Assert.Equal(new[] { "エラーが発生しました。" }, h.Dialogs.Select(d => d.Split('\n')[0]));
+            }
+        }
     }
 }

@@ -151,7 +151,7 @@ namespace DivPDF.Tests
             }
         }
 
-        static string Encrypted(FormHarness h, string sName, string sUserPassword, int iPermissions)
+        internal static string Encrypted(FormHarness h, string sName, string sUserPassword, int iPermissions)
         {
             string sPath = Path.Combine(h.Dir, sName);
             using (FileStream fs = new FileStream(sPath, FileMode.Create))
@@ -189,6 +189,20 @@ namespace DivPDF.Tests
 
                 Assert.Equal(src, h.Get<TextBox>("txtDivSrcFile").Text);
                 Assert.Equal(new[] { "1|2|2", "3|4|2" }, Rows(h).Select(r => string.Join("|", r.Split('|').Skip(2))));
+            }
+        }
+
+        [Fact]
+        public void SourceWhosePagesCannotBeImportedIsReportedAndTheSplitFinishes()
+        {
+            using (FormHarness h = new FormHarness())
+            {
+                // 編集と組み立てが許された暗号化 PDF はチェックを通るが、オーナーパスワードなしではページを取り込めない
+                h.Drop(0, Encrypted(h, "locked.pdf", "", PdfWriter.ALLOW_MODIFY_CONTENTS | PdfWriter.ALLOW_ASSEMBLY));
+                h.Get<Button>("btnDoDiv").PerformClick();
+
+                Assert.StartsWith("エラーが発生しました。", h.Dialogs[0]);
+                Assert.Equal("PDFファイルの分割が終了しました。", h.Dialogs.Last());
             }
         }
     }
