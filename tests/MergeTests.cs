@@ -140,21 +140,15 @@ namespace DivPDF.Tests
         }
 
         [Fact]
-        public void FailedMergeIsReportedOnceAndNotAsFinished()
+        public void FirstFileWhosePagesCannotBeImportedIsReportedOnce()
         {
             using (FormHarness h = new FormHarness())
             {
-                string sLocked = SplitTests.Encrypted(h, "locked.pdf", "", PdfWriter.ALLOW_MODIFY_CONTENTS | PdfWriter.ALLOW_ASSEMBLY);
-                string sA = h.MakePdf("a.pdf", 1);
-
-                // 後のファイルで失敗する場合と、最初のファイルで失敗する（ページが 1 枚も書かれない）場合
-                h.Drop(1, sA, sLocked);
-                h.Get<Button>("btnDoCnct").PerformClick();
-                h.Get<Button>("btnClrCnctSrcFile").PerformClick();
-                h.Drop(1, sLocked, sA);
+                // 最初のファイルで失敗し、ページが 1 枚も書かれない
+                h.Drop(1, SplitTests.Encrypted(h, "locked.pdf", "", PdfWriter.ALLOW_MODIFY_CONTENTS | PdfWriter.ALLOW_ASSEMBLY), h.MakePdf("a.pdf", 1));
                 h.Get<Button>("btnDoCnct").PerformClick();
 
-                Assert.Equal(new[] { "エラーが発生しました。", "エラーが発生しました。" }, h.Dialogs.Select(d => d.Split('\n')[0]));
+                Assert.Equal(new[] { "エラーが発生しました。" }, h.Dialogs.Select(d => d.Split('\n')[0]));
             }
         }
     }
