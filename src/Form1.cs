@@ -56,15 +56,13 @@ namespace DivPDF
         private void Form1_Load(object sender, EventArgs e)
         {
             // exeファイルと同じフォルダに、dllが存在するかを確認する
-            string tgtFileName;
             const string DLL_NAME_ITEXTSHARP = "iTextSharp.LGPLv2.Core.dll";  //PDF編集用
 
-            tgtFileName = DLL_NAME_ITEXTSHARP;
             // The library is checked at start-up, so a missing iTextSharp is reported before any
             // PDF work begins. Environment.Exit ends the process at once without closing the form.
-            if (System.IO.File.Exists(Path.Combine(Application.StartupPath, tgtFileName)) == false)
+            if (System.IO.File.Exists(Path.Combine(Application.StartupPath, DLL_NAME_ITEXTSHARP)) == false)
             {
-                MessageBox.Show("同じフォルダ内に " + tgtFileName + " が見つかりません。\nプログラムを終了します。", "DivPDF", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("同じフォルダ内に " + DLL_NAME_ITEXTSHARP + " が見つかりません。\nプログラムを終了します。", "DivPDF", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 System.Environment.Exit(0);     //プログラムを終了する
             }
         }
@@ -1560,13 +1558,11 @@ namespace DivPDF
                 e.SuppressKeyPress = true;
 
                 // exeファイルと同じフォルダにヘルプファイルが存在するかを確認する
-                string tgtFileName;
                 const string HELP_FILE_NAME = "DivPdfHelp.html";  //ヘルプファイル
 
-                tgtFileName = HELP_FILE_NAME;
-                if (System.IO.File.Exists(Path.Combine(Application.StartupPath, tgtFileName)) == false)
+                if (System.IO.File.Exists(Path.Combine(Application.StartupPath, HELP_FILE_NAME)) == false)
                 {
-                    MessageBox.Show("ヘルプファイルが見つかりません。\n" + Path.Combine(Application.StartupPath, tgtFileName), "DivPDF", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("ヘルプファイルが見つかりません。\n" + Path.Combine(Application.StartupPath, HELP_FILE_NAME), "DivPDF", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 else
                 {
@@ -1575,7 +1571,7 @@ namespace DivPDF
                     {
                         // UseShellExecute opens the file with its associated program, usually the
                         // default browser for .html files.
-                        Process.Start(new ProcessStartInfo(Path.Combine(Application.StartupPath, tgtFileName)) { UseShellExecute = true });
+                        Process.Start(new ProcessStartInfo(Path.Combine(Application.StartupPath, HELP_FILE_NAME)) { UseShellExecute = true });
                     }
                     catch (Exception ex)
                     {
